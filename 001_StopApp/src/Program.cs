@@ -19,9 +19,9 @@ namespace StopApp
                 {
                     strProcess = theprocess.ProcessName;
                     strMid = "";
-                    if (strProcess.Length >= 6)
+                    if (strProcess.Length >= 8)
                     { 
-                        strMid = strProcess.ToLower().Substring(0, 6);
+                        strMid = strProcess.ToLower().Substring(0, 8);
                     }
 
                     if (strMid == "velnevia")

@@ -568,9 +568,8 @@ namespace galtemex
                     switch (backup_level)
                     {
                         case 1:
-                            // Both the backup folder and the source name "_netlib3.dl2" are
-                            // resolved against the current directory, so the copy fails if the
-                            // process was started elsewhere.
+                            // The backup folder is resolved against the current directory; the
+                            // source is the database file this connection has open.
                             fi = Directory.GetCurrentDirectory();
                             backup_folder = fi + "\\backup";
 
@@ -586,7 +585,7 @@ namespace galtemex
                             // kept, even across later runs.
                             if (!File.Exists(backupfi))
                             {
-                                File.Copy("_netlib3.dl2", backupfi);
+                                File.Copy(connection.FileName, backupfi);
                             }
 
                             break;

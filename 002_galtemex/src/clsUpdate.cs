@@ -4,6 +4,7 @@ using System.Collections;
 using System.IO;
 using System.Net;
 using System.Security.Cryptography;
+using galtemex.Properties;
 
 
 namespace galtemex {
@@ -39,6 +40,9 @@ namespace galtemex {
             url_updatefolder = "https://s3.amazonaws.com/www.product.example/updates/v4/";
             if ((beta == true)) {
                 url_updatefolder = "https://s3.amazonaws.com/www.product.example/updates/v4_beta/";
+            }
+            if (Settings.Default.update_folder_url != "") {
+                url_updatefolder = Settings.Default.update_folder_url;
             }
             url_filelist = "files.txt";
             url_installrow = "";

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Newtonsoft.Json;
+using galtemex.Properties;
 using shared;
 
 namespace galtemex
@@ -33,6 +34,8 @@ namespace galtemex
         // ############################################################
         public clsApiHelper()
         {
+            api_localdev = Settings.Default.api_localdev;
+
             // urls to web-version
             api_local_url = api_local_base_url + "/api/v100/soap/soap.php?wsdl";
             api_beta_url = api_beta_base_url + "/api/v100/soap/soap.php?wsdl";

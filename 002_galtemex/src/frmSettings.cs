@@ -286,9 +286,9 @@ namespace galtemex
             // online tab
             this.lblAgentKey.Text = this.oApplicationSettings.agentkey;
 
-            // A 40-character session id is what counts as connected here. Any other length,
-            // including empty, shows the sign-in state.
-            if (this.oApplicationSettings.web_sessionid.Length == 40)
+            // A 40-character public token, stored by sign-in, is what counts as connected here.
+            // Any other length, including empty, shows the sign-in state.
+            if (this.oApplicationSettings.pubtoken.Length == 40)
             {
                 this.llSignOut.Visible = true;
                 this.btnConnectOnline.Text = "Connected";
@@ -710,12 +710,12 @@ namespace galtemex
         }
 
         /// <summary>
-        /// This only acts when not already connected, judged by the same 40-character session-id
+        /// This only acts when not already connected, judged by the same 40-character public-token
         /// rule used in getsettings.
         /// </summary>
         private void btnConnectOnline_Click(object sender, EventArgs e)
         {
-            if (this.oApplicationSettings.web_sessionid.Length != 40) {
+            if (this.oApplicationSettings.pubtoken.Length != 40) {
                 // Counts validation failures. Only zero lets the sign-in proceed.
                 int i_valid = 0;
 
@@ -1823,6 +1823,7 @@ namespace galtemex
             this.llRestore.TabIndex = 1;
             this.llRestore.TabStop = true;
             this.llRestore.Text = "Restore Settings from a Backup";
+            this.llRestore.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llRestore_LinkClicked);
             // 
             // llBackup
             // 
@@ -1833,6 +1834,7 @@ namespace galtemex
             this.llBackup.TabIndex = 0;
             this.llBackup.TabStop = true;
             this.llBackup.Text = "Backup Settings";
+            this.llBackup.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llBackup_LinkClicked);
             // 
             // gb_startup
             // 

@@ -21,5 +21,29 @@ namespace galtemex.Properties {
                 return ((string)(this["velnevia2_VelneVia_mywifiapi"]));
             }
         }
+        
+        /// <summary>
+        /// When true, clsApiHelper points the analytics API at its local address.
+        /// </summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("False")]
+        public bool api_localdev {
+            get {
+                return ((bool)(this["api_localdev"]));
+            }
+        }
+        
+        /// <summary>
+        /// When set, clsUpdate reads the update files from this folder URL instead of its own.
+        /// </summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string update_folder_url {
+            get {
+                return ((string)(this["update_folder_url"]));
+            }
+        }
     }
 }

@@ -513,4 +513,283 @@ namespace galtemex.VelneVia {
             }
         }
     }
+
+    /// <remarks/>
+    [GeneratedCode("System.Web.Services", "4.0.30319.34209")]
+    public delegate void hw_gentokenCompletedEventHandler(object sender, hw_gentokenCompletedEventArgs e);
+
+    /// <remarks/>
+    [GeneratedCode("System.Web.Services", "4.0.30319.34209")]
+    public delegate void hw_loginCompletedEventHandler(object sender, hw_loginCompletedEventArgs e);
+
+    /// <remarks/>
+    [GeneratedCode("System.Web.Services", "4.0.30319.34209")]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    public class hw_loginCompletedEventArgs : AsyncCompletedEventArgs {
+        private object[] results;
+
+        internal hw_loginCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) :
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+
+        /// <remarks/>
+        public string Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [GeneratedCode("System.Web.Services", "4.0.30319.34209")]
+    public delegate void hw_remtokenCompletedEventHandler(object sender, hw_remtokenCompletedEventArgs e);
+
+    /// <remarks/>
+    [GeneratedCode("System.Web.Services", "4.0.30319.34209")]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    public class hw_remtokenCompletedEventArgs : AsyncCompletedEventArgs {
+        private object[] results;
+
+        internal hw_remtokenCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) :
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+
+        /// <remarks/>
+        public string Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [GeneratedCode("System.Web.Services", "4.0.30319.34209")]
+    public delegate void loginCompletedEventHandler(object sender, loginCompletedEventArgs e);
+
+    /// <remarks/>
+    [GeneratedCode("System.Web.Services", "4.0.30319.34209")]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    public class loginCompletedEventArgs : AsyncCompletedEventArgs {
+        private object[] results;
+
+        internal loginCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) :
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+
+        /// <remarks/>
+        public string Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [GeneratedCode("System.Web.Services", "4.0.30319.34209")]
+    public delegate void login_testCompletedEventHandler(object sender, login_testCompletedEventArgs e);
+
+    /// <remarks/>
+    [GeneratedCode("System.Web.Services", "4.0.30319.34209")]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    public class login_testCompletedEventArgs : AsyncCompletedEventArgs {
+        private object[] results;
+
+        internal login_testCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) :
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+
+        /// <remarks/>
+        public string Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [GeneratedCode("System.Web.Services", "4.0.30319.34209")]
+    public delegate void config_agentCompletedEventHandler(object sender, config_agentCompletedEventArgs e);
+
+    /// <remarks/>
+    [GeneratedCode("System.Web.Services", "4.0.30319.34209")]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    public class config_agentCompletedEventArgs : AsyncCompletedEventArgs {
+        private object[] results;
+
+        internal config_agentCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) :
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+
+        /// <remarks/>
+        public string Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [GeneratedCode("System.Web.Services", "4.0.30319.34209")]
+    public delegate void config_subnetCompletedEventHandler(object sender, config_subnetCompletedEventArgs e);
+
+    /// <remarks/>
+    [GeneratedCode("System.Web.Services", "4.0.30319.34209")]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    public class config_subnetCompletedEventArgs : AsyncCompletedEventArgs {
+        private object[] results;
+
+        internal config_subnetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) :
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+
+        /// <remarks/>
+        public string Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [GeneratedCode("System.Web.Services", "4.0.30319.34209")]
+    public delegate void senddeviceCompletedEventHandler(object sender, senddeviceCompletedEventArgs e);
+
+    /// <remarks/>
+    [GeneratedCode("System.Web.Services", "4.0.30319.34209")]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    public class senddeviceCompletedEventArgs : AsyncCompletedEventArgs {
+        private object[] results;
+
+        internal senddeviceCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) :
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+
+        /// <remarks/>
+        public string Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [GeneratedCode("System.Web.Services", "4.0.30319.34209")]
+    public delegate void getupdateCompletedEventHandler(object sender, getupdateCompletedEventArgs e);
+
+    /// <remarks/>
+    [GeneratedCode("System.Web.Services", "4.0.30319.34209")]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    public class getupdateCompletedEventArgs : AsyncCompletedEventArgs {
+        private object[] results;
+
+        internal getupdateCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) :
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+
+        /// <remarks/>
+        public string Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [GeneratedCode("System.Web.Services", "4.0.30319.34209")]
+    public delegate void sync_deviceCompletedEventHandler(object sender, sync_deviceCompletedEventArgs e);
+
+    /// <remarks/>
+    [GeneratedCode("System.Web.Services", "4.0.30319.34209")]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    public class sync_deviceCompletedEventArgs : AsyncCompletedEventArgs {
+        private object[] results;
+
+        internal sync_deviceCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) :
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+
+        /// <remarks/>
+        public string Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [GeneratedCode("System.Web.Services", "4.0.30319.34209")]
+    public delegate void sync_savechangesCompletedEventHandler(object sender, sync_savechangesCompletedEventArgs e);
+
+    /// <remarks/>
+    [GeneratedCode("System.Web.Services", "4.0.30319.34209")]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    public class sync_savechangesCompletedEventArgs : AsyncCompletedEventArgs {
+        private object[] results;
+
+        internal sync_savechangesCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) :
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+
+        /// <remarks/>
+        public string Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [GeneratedCode("System.Web.Services", "4.0.30319.34209")]
+    public delegate void sync_blockCompletedEventHandler(object sender, sync_blockCompletedEventArgs e);
+
+    /// <remarks/>
+    [GeneratedCode("System.Web.Services", "4.0.30319.34209")]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    public class sync_blockCompletedEventArgs : AsyncCompletedEventArgs {
+        private object[] results;
+
+        internal sync_blockCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) :
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+
+        /// <remarks/>
+        public string Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
+            }
+        }
+    }
 }
