@@ -63,9 +63,9 @@ namespace galtemex
 
             subnet_dictionary = new Dictionary<int, clsSubnet>();
             dhcp_scope_dictionary = new Dictionary<int, clsDHCPScope>();
-            load_rows("settings", typeof(clsSettings), delegate (object oRow) { });
-            load_rows("subnet", typeof(clsSubnet), delegate (object oRow) { subnet_dictionary.Add(((clsSubnet)oRow).subnetid, (clsSubnet)oRow); });
-            load_rows("scope", typeof(clsDHCPScope), delegate (object oRow) { dhcp_scope_dictionary.Add(((clsDHCPScope)oRow).scopeid, (clsDHCPScope)oRow); });
+            load_rows("settings", () => oSettings, oRow => { });
+            load_rows("subnet", () => new clsSubnet(), oRow => subnet_dictionary.Add(oRow.subnetid, oRow));
+            load_rows("scope", () => new clsDHCPScope(), oRow => dhcp_scope_dictionary.Add(oRow.scopeid, oRow));
 
             oApiHelper = new clsApiHelper();
             oApiHelper.api_reset_settings(oSettings);
@@ -96,19 +96,19 @@ namespace galtemex
         }
 
         /// <summary>
-        /// Reads every row of the table into an object of the given type: each column that has a
-        /// field of the same name, char(1) 'T'/'F' as bool. The settings table fills oSettings.
+        /// Reads every row of the table into an object from create: each column that has a field
+        /// of the same name, char(1) 'T'/'F' as bool.
         /// </summary>
-        private void load_rows(string table, Type rowType, Action<object> add)
+        private void load_rows<T>(string table, Func<T> create, Action<T> add)
         {
             sqlite_cmd.CommandText = "SELECT * FROM " + table;
             SQLiteDataReader reader = sqlite_cmd.ExecuteReader();
             while (reader.Read())
             {
-                object oRow = rowType == typeof(clsSettings) ? oSettings : Activator.CreateInstance(rowType);
+                T oRow = create();
                 for (int i = 0; i < reader.FieldCount; i++)
                 {
-                    FieldInfo oField = rowType.GetField(reader.GetName(i));
+                    FieldInfo oField = typeof(T).GetField(reader.GetName(i));
                     if (oField == null)
                     {
                         continue;
