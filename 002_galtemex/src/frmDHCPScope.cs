@@ -58,6 +58,7 @@ namespace galtemex
             // 
             // lblScope
             // 
+            this.lblScope.AutoSize = true;
             this.lblScope.Location = new System.Drawing.Point(12, 15);
             this.lblScope.Name = "lblScope";
             this.lblScope.Size = new System.Drawing.Size(90, 13);
@@ -73,6 +74,7 @@ namespace galtemex
             // 
             // lblScopeDesc
             // 
+            this.lblScopeDesc.AutoSize = true;
             this.lblScopeDesc.Location = new System.Drawing.Point(12, 41);
             this.lblScopeDesc.Name = "lblScopeDesc";
             this.lblScopeDesc.Size = new System.Drawing.Size(90, 13);

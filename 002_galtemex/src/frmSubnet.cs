@@ -56,6 +56,7 @@ namespace galtemex
             // 
             // lblIPRange
             // 
+            this.lblIPRange.AutoSize = true;
             this.lblIPRange.Location = new System.Drawing.Point(12, 15);
             this.lblIPRange.Name = "lblIPRange";
             this.lblIPRange.Size = new System.Drawing.Size(90, 13);
@@ -71,6 +72,7 @@ namespace galtemex
             // 
             // lblGatewayIP
             // 
+            this.lblGatewayIP.AutoSize = true;
             this.lblGatewayIP.Location = new System.Drawing.Point(12, 41);
             this.lblGatewayIP.Name = "lblGatewayIP";
             this.lblGatewayIP.Size = new System.Drawing.Size(90, 13);
@@ -86,6 +88,7 @@ namespace galtemex
             // 
             // lblGatewayMac
             // 
+            this.lblGatewayMac.AutoSize = true;
             this.lblGatewayMac.Location = new System.Drawing.Point(12, 67);
             this.lblGatewayMac.Name = "lblGatewayMac";
             this.lblGatewayMac.Size = new System.Drawing.Size(90, 13);
