@@ -72,12 +72,8 @@ namespace galtemex
             {
                 return "";
             }
-            foreach (NetworkInterface oInterface in NetworkInterface.GetAllNetworkInterfaces())
+            foreach (NetworkInterface oInterface in oHolder != null ? new[] { oHolder } : NetworkInterface.GetAllNetworkInterfaces())
             {
-                if (oHolder != null && oHolder.Name != oInterface.Name)
-                {
-                    continue;
-                }
                 foreach (GatewayIPAddressInformation oGateway in oInterface.GetIPProperties().GatewayAddresses)
                 {
                     if (oGateway.Address.AddressFamily == AddressFamily.InterNetwork)
