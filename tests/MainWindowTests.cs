@@ -49,6 +49,12 @@ namespace VelneVia.Tests
         [Fact]
         public void FirstStart_ShowsUpgradeLinkAndDevices()
         {
+            // The same addresses on both ends of the pair, as on two interfaces.
+            for (int i = 10; i < 30; i++)
+            {
+                Ui.Exec("ip", "neigh add 198.51.100." + i + " lladdr 02:00:00:00:00:" + i + " dev vvtest0 nud permanent");
+                Ui.Exec("ip", "neigh add 198.51.100." + i + " lladdr 02:00:00:00:01:" + i + " dev vvtest1 nud permanent");
+            }
             Ui.NewDataDir();
             frm_main main = Start();
 
@@ -59,6 +65,10 @@ namespace VelneVia.Tests
                 devices.Add(row.Cells[0].Value + " " + row.Cells[1].Value);
             }
             Assert.Contains(Network.NeighbourIP + " " + Network.NeighbourMac, devices);
+            for (int i = 10; i < 30; i++)
+            {
+                Assert.Contains(devices, d => d.StartsWith("198.51.100." + i + " "));
+            }
             main.Close();
         }
 
@@ -130,6 +140,9 @@ namespace VelneVia.Tests
             });
             Settings(main, f =>
             {
+                // With no rows, Edit and Clear do nothing.
+                Ui.Click(f, "cmdEditSubnet");
+                Ui.Click(f, "cmdRemoveSubnet");
                 Ui.Click(f, "cmdAddSubnet");
                 Select(f, "dgv_subnet");
                 Ui.Click(f, "cmdEditSubnet");
@@ -170,6 +183,8 @@ namespace VelneVia.Tests
             });
             Settings(main, f =>
             {
+                Ui.Click(f, "cmdEditDHCPScope");
+                Ui.Click(f, "cmdRemoveDHCPScope");
                 Ui.Click(f, "cmdAddDHCPScope");
                 Select(f, "dgv_dhcp_scope");
                 Ui.Click(f, "cmdEditDHCPScope");
@@ -263,7 +278,11 @@ namespace VelneVia.Tests
         [Fact]
         public void AnalyticsSignIn_KeepsTokens_UntilDisconnect()
         {
-            Process server = Ui.Serve("python3", Path.Combine(Ui.Root, "stubs", "analytics_server.py") + " user@example.com secret 81", 81);
+            // First a service whose sign-in fails with a server error.
+            Process server = Ui.Serve("python3", "-c \"import sys; sys.path[0] = sys.argv[1]; import analytics_server as a; "
+                + "a.gentoken = lambda r, e, p: {'code': '500', 'status': 'error', 'error': 'database unavailable'}; "
+                + "s = a.HTTPServer(('127.0.0.1', 81), a.Handler); s.email = s.password = ''; s.serve_forever()\" "
+                + Path.Combine(Ui.Root, "stubs"), 81);
             Ui.SetSetting("api_localdev", true);
             try
             {
@@ -279,6 +298,12 @@ namespace VelneVia.Tests
                         Ui.Click(f, "cmdCancel");
                     }
                 });
+                signIn("secret", true);
+                Assert.StartsWith("Unable to register", Assert.Single(Ui.Messages));
+                server.Kill();
+                server.WaitForExit();
+                server = Ui.Serve("python3", Path.Combine(Ui.Root, "stubs", "analytics_server.py") + " user@example.com secret 81", 81);
+
                 signIn("wrong", true);
                 Assert.StartsWith("Invalid Login", Assert.Single(Ui.Messages));
                 signIn("secret", false);

@@ -58,6 +58,7 @@ namespace galtemex
                     }
 
                     sqlite_datareader.Close();
+                    sqlite_conn.Close();
 
                     // The stored handle must parse as a 32-bit int; a 64-bit handle value or a
                     // non-numeric string throws here and lands in the message box below.

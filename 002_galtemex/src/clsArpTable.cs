@@ -68,13 +68,13 @@ namespace galtemex {
 				return;
 			}
 
-			buffer = IntPtr.Zero;
+			Marshal.FreeCoTaskMem(buffer);
 			buffer = Marshal.AllocCoTaskMem(bytesNeeded);
 			result = GetIpNetTable(buffer, ref bytesNeeded, false);
 
-			// On a failed second call the buffer stays allocated but its contents are not a valid
-			// table.
+			// On a failed second call the buffer stays allocated, marked as an empty table.
 			if (result != 0) {
+				Marshal.WriteInt32(buffer, 0);
 				return;
 			}
 
@@ -153,9 +153,8 @@ namespace galtemex {
 					}
 					mac += pp.ToString("X");
 
-					// Add throws on a repeated IP, which ends the loop and leaves the rest of the
-					// entries out.
-					mac_and_ip_dictionary.Add(ip, mac);
+					// A repeated IP, as on two interfaces, keeps the MAC of its last entry.
+					mac_and_ip_dictionary[ip] = mac;
 
 				}
 			}

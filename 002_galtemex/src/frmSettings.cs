@@ -515,6 +515,10 @@ namespace galtemex
             int iRowIndex;
             int iSubnetID;
             
+            if (dgv_subnet.CurrentCell == null)
+            {
+                return;
+            }
             iRowIndex = dgv_subnet.CurrentCell.RowIndex;
             // Rows are tied to dictionary keys only through the hidden clmSubnetID column.
             // Int32.Parse throws if that cell does not hold a whole number.
@@ -551,6 +555,10 @@ namespace galtemex
             int iRowIndex;
             int iSubnetID;
 
+            if (dgv_subnet.CurrentCell == null)
+            {
+                return;
+            }
             iRowIndex = dgv_subnet.CurrentCell.RowIndex;
             iSubnetID = Int32.Parse(dgv_subnet.Rows[iRowIndex].Cells["clmSubnetID"].Value.ToString());
 
@@ -768,6 +776,9 @@ namespace galtemex
                     {
                         MessageBox.Show("Invalid Login.  Please try your e-mail address and password again.");
                         return;
+                    }else if (oClsWebHWGenTokenResult.code != "200"){
+                        MessageBox.Show("Unable to register with Who's On VelneVia Analytics Server.  Please try again later.\r\n\r\n" + oClsWebHWGenTokenResult.code + " " + oClsWebHWGenTokenResult.error);
+                        return;
                     }else{
                         MessageBox.Show("Success!\r\n\r\nValid Login Accepted.\r\n\r\nThank you for registering this detection agent with your online analytics account.\r\n\r\nAfter the next scan completes, you will see detected devices appear in \r\nWho's On VelneVia Analytics for this network.");		
                         this.oApplicationSettings.pubtoken = oClsWebHWGenTokenResult.publictoken;
@@ -859,6 +870,10 @@ namespace galtemex
             int iRowIndex;
             int iScopeID;
 
+            if (this.dgv_dhcp_scope.CurrentCell == null)
+            {
+                return;
+            }
             iRowIndex = this.dgv_dhcp_scope.CurrentCell.RowIndex;
             iScopeID = Int32.Parse(this.dgv_dhcp_scope.Rows[iRowIndex].Cells["clmScopeID"].Value.ToString());
 
@@ -878,6 +893,10 @@ namespace galtemex
             int iRowIndex;
             int iScopeID;
 
+            if (this.dgv_dhcp_scope.CurrentCell == null)
+            {
+                return;
+            }
             iRowIndex = this.dgv_dhcp_scope.CurrentCell.RowIndex;
             iScopeID = Int32.Parse(this.dgv_dhcp_scope.Rows[iRowIndex].Cells["clmScopeID"].Value.ToString());
 
