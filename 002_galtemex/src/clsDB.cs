@@ -563,17 +563,17 @@ namespace galtemex
                 // A level of 0 does nothing. Only level 1 has a case.
                 if (backup_level > 0)
                 {
-                    string fi, backup_folder, backupfi;
+                    string current_folder, backup_folder, backup_file;
 
                     switch (backup_level)
                     {
                         case 1:
                             // The backup folder is resolved against the current directory; the
                             // source is the database file this connection has open.
-                            fi = Directory.GetCurrentDirectory();
-                            backup_folder = fi + "\\backup";
+                            current_folder = Directory.GetCurrentDirectory();
+                            backup_folder = current_folder + "\\backup";
 
-                            backupfi = backup_folder + "\\version1_0.wif";
+                            backup_file = backup_folder + "\\version1_0.wif";
 
                             // BACKUP FOLDER DOES NOT EXIST, CREATE IT.
                             if (!Directory.Exists(backup_folder))
@@ -583,9 +583,9 @@ namespace galtemex
 
                             // An existing backup is never overwritten. The first backup taken is
                             // kept, even across later runs.
-                            if (!File.Exists(backupfi))
+                            if (!File.Exists(backup_file))
                             {
-                                File.Copy(connection.FileName, backupfi);
+                                File.Copy(connection.FileName, backup_file);
                             }
 
                             break;
@@ -770,7 +770,6 @@ namespace galtemex
             {
                 // FIRST OFF, DELETE ANY DUPS BECAUSE IF WE DON'T, WE WILL HAVE A FUN TIME.
                 string commandtext = "";
-                commandtext = "";
                 commandtext += "DELETE FROM computers ";
                 // This removes every row whose digisig appears more than once, including the first
                 // copy. No copy of a duplicated device is kept.
@@ -804,7 +803,6 @@ namespace galtemex
             {
                 // ADD THE MAIN HWND COLUMN.
                 string commandtext = "";
-                commandtext = "";
                 commandtext += "ALTER TABLE settings ";
                 commandtext += "   ADD COLUMN mainhwnd varchar(50) NOT NULL DEFAULT '' ";
                 cmd.CommandText = commandtext;
@@ -969,7 +967,6 @@ namespace galtemex
             {
                 // NOW ADD THE NEW COLUMN TO SETTINGS, AS PER REQUEST OF CUSTOMER
                 string commandtext = "";
-                commandtext = "";
                 commandtext += "ALTER TABLE settings ";
                 commandtext += "   ADD COLUMN show_batch char(1) NOT NULL DEFAULT 'F' ";
                 cmd.CommandText = commandtext;
@@ -1022,7 +1019,6 @@ namespace galtemex
 
                 // FIRSTRUN INDICATOR ADDED TO SUPPORT DISPLAYING OF WELCOME IF FIRST RUN OF SOFTWARE
                 commandtext = "";
-                commandtext = "";
                 commandtext += "ALTER TABLE settings ";
                 commandtext += "   ADD COLUMN firstrun char(1) NOT NULL DEFAULT 'T' ";
                 cmd.CommandText = commandtext;
@@ -1071,7 +1067,6 @@ namespace galtemex
                 string commandtext = "";
 
                 // table where we will store notifications sent.
-                commandtext = "";
                 commandtext += "CREATE TABLE notification ";
                 commandtext += "( ";
                 commandtext += "   uniqint INTEGER PRIMARY KEY AUTOINCREMENT, ";
@@ -1188,7 +1183,6 @@ namespace galtemex
             {
                 // DEFAULT PING OFF
                 string commandtext = "";
-                commandtext = "";
                 commandtext += "UPDATE settings ";
                 // This forces ping scanning off for every upgraded database, whatever the user had
                 // set.
