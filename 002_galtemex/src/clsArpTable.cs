@@ -102,56 +102,56 @@ namespace galtemex {
 					ip = "";
 					mac = "";
 
-					IPAddress ip_address = new IPAddress((long)(uint)table[i].dwAddr);
+					IPAddress ip_address = new IPAddress((uint)table[i].dwAddr);
 					ip = ip_address.ToString();
 
 					// Only the first six address bytes are used, each as two uppercase hex digits
 					// joined by dashes, e.g. 0A-1B-2C-3D-4E-5F.
-					byte pp = table[i].mac0;
-					if ((pp < 16)) {
+					byte mac_byte = table[i].mac0;
+					if (mac_byte < 16) {
 						mac += "0";
 					}
-					mac += pp.ToString("X");
-					pp = table[i].mac1;
-					if ((pp < 16)) {
+					mac += mac_byte.ToString("X");
+					mac_byte = table[i].mac1;
+					if (mac_byte < 16) {
 						mac += "-0";
 					}
 					else {
 						mac += "-";
 					}
-					mac += pp.ToString("X");
-					pp = table[i].mac2;
-					if ((pp < 16)) {
+					mac += mac_byte.ToString("X");
+					mac_byte = table[i].mac2;
+					if (mac_byte < 16) {
 						mac += "-0";
 					}
 					else {
 						mac += "-";
 					}
-					mac += pp.ToString("X");
-					pp = table[i].mac3;
-					if ((pp < 16)) {
+					mac += mac_byte.ToString("X");
+					mac_byte = table[i].mac3;
+					if (mac_byte < 16) {
 						mac += "-0";
 					}
 					else {
 						mac += "-";
 					}
-					mac += pp.ToString("X");
-					pp = table[i].mac4;
-					if ((pp < 16)) {
+					mac += mac_byte.ToString("X");
+					mac_byte = table[i].mac4;
+					if (mac_byte < 16) {
 						mac += "-0";
 					}
 					else {
 						mac += "-";
 					}
-					mac += pp.ToString("X");
-					pp = table[i].mac5;
-					if ((pp < 16)) {
+					mac += mac_byte.ToString("X");
+					mac_byte = table[i].mac5;
+					if (mac_byte < 16) {
 						mac += "-0";
 					}
 					else {
 						mac += "-";
 					}
-					mac += pp.ToString("X");
+					mac += mac_byte.ToString("X");
 
 					// A repeated IP, as on two interfaces, keeps the MAC of its last entry.
 					mac_and_ip_dictionary[ip] = mac;
@@ -174,9 +174,9 @@ namespace galtemex {
 		public string GetMac(string ip) {
 
 			string mac_address = "";
-			if ((mac_and_ip_dictionary.Count > 0)) {
+			if (mac_and_ip_dictionary.Count > 0) {
 				foreach (KeyValuePair<string, string> kvp in mac_and_ip_dictionary) {
-					if ((kvp.Key == ip)) {
+					if (kvp.Key == ip) {
 						mac_address = kvp.Value.Trim();
 					}
 				}
