@@ -38,7 +38,7 @@ namespace galtemex {
         public clsUpdate(int version, Boolean beta) {
             current_version = version;
             url_updatefolder = "https://s3.amazonaws.com/www.product.example/updates/v4/";
-            if ((beta == true)) {
+            if (beta) {
                 url_updatefolder = "https://s3.amazonaws.com/www.product.example/updates/v4_beta/";
             }
             if (Settings.Default.update_folder_url != "") {
@@ -55,8 +55,7 @@ namespace galtemex {
             try {
                 // Connect to Server and Download Update File
                 WebClient webClient = new WebClient();
-                string urldata = "";
-                urldata = webClient.DownloadString(url_updatefolder + url_filelist);
+                string urldata = webClient.DownloadString(url_updatefolder + url_filelist);
 
                 // Check for Available Updates
                 string[] data_rows = urldata.Trim().Split(new string[] { "\r\n", "\n" }, StringSplitOptions.None);
@@ -66,7 +65,7 @@ namespace galtemex {
 
                     // Every newer row overwrites the previous one, so the last newer row in the
                     // file wins, not the highest version.
-                    if ((ver > current_version)) {
+                    if (ver > current_version) {
                         new_files_exist = true;
                         has_updates = true;
                         url_installrow = data_rows[a];
@@ -117,8 +116,8 @@ namespace galtemex {
                     inc += 1;
                 }
             }
-            catch (Exception eee) {
-                MessageBox.Show(eee.ToString());
+            catch (Exception ex) {
+                MessageBox.Show(ex.ToString());
             }
             return desc;
 

@@ -60,12 +60,12 @@ namespace galtemex {
             /// Codes other than 0 or 1 leave msg and link as they were.
             /// </summary>
             public void init_manual(int code) {
-                if ((code == 0)) {
+                if (code == 0) {
                     this.msg = "Sign Up";
                     this.link = "https://www.product.example/signup.php?btnsignup" + this.append;
                 }
 
-                if ((code == 1)) {
+                if (code == 1) {
                     this.msg = "Analytics";
                     this.link = "https://www.product.example/signup.php?mnuanalytics" + this.append;
                 }
