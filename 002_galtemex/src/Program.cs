@@ -43,18 +43,18 @@ namespace galtemex
                     SQLiteConnection sqlite_conn = new SQLiteConnection("Data Source=" + dbfullname + "_netlib2.dl2");
                     sqlite_conn.Open();
 
-                    String tsql_guid = "";
+                    String tsql_hwnd = "";
                     SQLiteCommand sqlite_cmd = sqlite_conn.CreateCommand();
                     SQLiteDataReader sqlite_datareader;
-                    tsql_guid = "SELECT mainhwnd FROM settings ";
-                    sqlite_cmd.CommandText = tsql_guid;
+                    tsql_hwnd = "SELECT mainhwnd FROM settings ";
+                    sqlite_cmd.CommandText = tsql_hwnd;
                     sqlite_datareader = sqlite_cmd.ExecuteReader();
 
                     while (sqlite_datareader.Read())
                     {
-                        // Only the last row's value survives the loop; with no rows, tsql_guid
+                        // Only the last row's value survives the loop; with no rows, tsql_hwnd
                         // stays as the query text and int.Parse fails.
-                        tsql_guid = (String)sqlite_datareader["mainhwnd"];
+                        tsql_hwnd = (String)sqlite_datareader["mainhwnd"];
                     }
 
                     sqlite_datareader.Close();
@@ -62,7 +62,7 @@ namespace galtemex
 
                     // The stored handle must parse as a 32-bit int; a 64-bit handle value or a
                     // non-numeric string throws here and lands in the message box below.
-                    IntPtr hwnd = (IntPtr)int.Parse(tsql_guid);
+                    IntPtr hwnd = (IntPtr)int.Parse(tsql_hwnd);
 
                     ShowWindow(hwnd, 3);   // SW_MAXIMIZE = 3
                     SetForegroundWindow(hwnd);
